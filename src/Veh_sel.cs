@@ -63,7 +63,7 @@ public class Veh_sel : MonoBehaviour
 	void Start ()
 	{
 
-		if(PlayerPrefs.HasKey("isshownunlockvehicleach"))
+		if(!PlayerPrefs.HasKey("isshownunlockvehicleach"))
 		{
 			PlayerPrefs.SetInt("isshownunlockvehicleach",1);
 		}
